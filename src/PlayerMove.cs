@@ -51,9 +51,8 @@ public class PlayerMove : MonoBehaviour
             Instantiate(explosionPrefab, other.transform.position, Quaternion.identity);
             life--;
             Debug.Log(life);
-            // Game over comes on the fourth hit from life 3, so the bar reaches 0 one hit before
-            // the panel shows.
-            if (life == -1)
+            // Game over comes when life reaches 0.
+            if (life == 0)
             {
                 Destroy(gameObject);
                 Instantiate(explosionPrefab, transform.position, Quaternion.identity);
@@ -70,16 +69,14 @@ public class PlayerMove : MonoBehaviour
         if (other.gameObject.tag == "dieitem")
         {
             Instantiate(afdielanol, new Vector3(-1, 17, 0), Quaternion.identity);
-            // Each tally is read from bul and written to sol, so this only adds up when bul and
-            // sol are the same object.
-            sol.GetComponent<diereason>().ti = bul.GetComponent<diereason>().ti + 1;
+            sol.GetComponent<diereason>().ti = sol.GetComponent<diereason>().ti + 1;
         }
         if (other.gameObject.tag == "lamen")
         {
             // Because the check runs before the increment, bulletnum can reach at most 2.
             if (bul.GetComponent<BulletShoot>().bulletnum <= 1)
                 bul.GetComponent<BulletShoot>().bulletnum = bul.GetComponent<BulletShoot>().bulletnum + 1;
-            sol.GetComponent<diereason>().lamen = bul.GetComponent<diereason>().lamen + 1;
+            sol.GetComponent<diereason>().lamen = sol.GetComponent<diereason>().lamen + 1;
         }
         if (other.gameObject.tag == "pokari")
         {
@@ -87,13 +84,13 @@ public class PlayerMove : MonoBehaviour
             // becomes 0.3 and then 0.1.
             if (bul.GetComponent<BulletShoot>().shootTime >= 0.3)
                 bul.GetComponent<BulletShoot>().shootTime = bul.GetComponent<BulletShoot>().shootTime - 0.2f;
-            sol.GetComponent<diereason>().poka = bul.GetComponent<diereason>().poka + 1;
+            sol.GetComponent<diereason>().poka = sol.GetComponent<diereason>().poka + 1;
         }
         if (other.gameObject.tag == "soju")
         {
             if (bul.GetComponent<BulletShoot>().bulletnum >= 1)
                 bul.GetComponent<BulletShoot>().bulletnum = bul.GetComponent<BulletShoot>().bulletnum - 1;
-            sol.GetComponent<diereason>().soju = bul.GetComponent<diereason>().soju + 1;
+            sol.GetComponent<diereason>().soju = sol.GetComponent<diereason>().soju + 1;
         }
         if (other.gameObject.tag == "energydrink")
         {
@@ -101,14 +98,14 @@ public class PlayerMove : MonoBehaviour
             // nothing.
             if (bul.GetComponent<BulletShoot>().shootTime >= 0.3)
                 bul.GetComponent<BulletShoot>().shootTime = bul.GetComponent<BulletShoot>().shootTime + 0.2f;
-            sol.GetComponent<diereason>().energy = bul.GetComponent<diereason>().energy + 1;
+            sol.GetComponent<diereason>().energy = sol.GetComponent<diereason>().energy + 1;
         }
         if (other.gameObject.tag == "condition")
         {
             // skillnum can reach at most 4.
             if (bul.GetComponent<BulletShoot>().skillnum <= 3)
                 bul.GetComponent<BulletShoot>().skillnum = bul.GetComponent<BulletShoot>().skillnum + 1;
-            sol.GetComponent<diereason>().condi = bul.GetComponent<diereason>().condi + 1;
+            sol.GetComponent<diereason>().condi = sol.GetComponent<diereason>().condi + 1;
         }
     }
 }

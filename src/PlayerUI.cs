@@ -17,8 +17,7 @@ public class PlayerUI : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-		// The value lies between 0 and 1 while life is between 0 and maxlife, and it drops below 0
-		// when life is -1.
+		// The value lies between 0 and 1 while life is between 0 and maxlife.
 		HPBar.value = (float)attribute.life / (float)attribute.maxlife;
 		Vector3 barPos = new Vector3(650f, 0f, 0f);
 		// This pins the bar at a fixed x of 650 on every frame, so no other code can move it.

@@ -10,7 +10,7 @@ public class Readystart : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-
+        StartCoroutine("Function");
     }
 
     /// <summary>

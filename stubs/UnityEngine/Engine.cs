@@ -166,7 +166,7 @@ namespace UnityEngine
             foreach (Transform child in o.transform.children) Remove(child.gameObject);
         }
 
-        static void Send(GameObject o, string message, params object[] args)
+        internal static void Send(GameObject o, string message, params object[] args)
         {
             foreach (MonoBehaviour b in o.GetComponents<MonoBehaviour>()) Call(b, message, args);
         }

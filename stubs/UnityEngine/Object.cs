@@ -76,10 +76,7 @@ namespace UnityEngine
 
         public T[] GetComponents<T>() where T : Component => components.OfType<T>().ToArray();
 
-        public void SendMessage(string methodName)
-        {
-            foreach (MonoBehaviour b in GetComponents<MonoBehaviour>()) Engine.Call(b, methodName);
-        }
+        public void SendMessage(string methodName) => Engine.Send(this, methodName);
 
         public static GameObject Find(string name) => Engine.Live().Find(o => o.name == name);
 

@@ -4,7 +4,7 @@ using UnityEngine;
  
 /// <summary>
 /// Hit zone that remembers the last note whose colour tag entered its trigger and clears it when
-/// the matching key or triangle is pressed.
+/// the matching key or triangle is pressed, or when that note leaves the trigger.
 /// </summary>
 public class diaget : MonoBehaviour
  {
@@ -40,12 +40,11 @@ public class diaget : MonoBehaviour
          gm = GameObject.Find("GameManager");
     }
  
-     // FixedUpdate is called at a fixed interval and is independent of frame rate.
-     // Put physics code here.
-     void FixedUpdate()
+     // Update is called once per frame, so no one-frame key press is missed or seen twice.
+     void Update()
      {
          // Mouse and touch input is checked first, so while the button is held, key presses in
-         // this step are ignored.
+         // this frame are ignored.
          if (Input.GetMouseButton(0))
          {
              // Origin of ray is the screen position where the user clicked/touched. The direction is the direction
@@ -171,7 +170,13 @@ public class diaget : MonoBehaviour
          }
      }
 
-     
+     private void OnTriggerExit2D(Collider2D coll)
+     {
+         // A note that passed unhit can no longer be scored.
+         if (coll.gameObject == note)
+              active = 0;
+     }
+
      /// <summary>
      /// Adds the GameManager's current score value to the saved "Score" total; a missing key reads
      /// as 0.

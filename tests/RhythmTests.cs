@@ -48,6 +48,10 @@ public class RhythmTests
 
         play.Do("wait 1.1", "mouse 690 648", "wait 0.02", "mouse up");
         Assert.Contains("PlayerPrefs Score=200\nPlayerPrefs Streak=2", play.Do("show"));
+        play.Do(Tap("S"));
+        play.Do("wait 1.5");
+        play.Do(Tap("S"));
+        Assert.Contains("PlayerPrefs Score=200", play.Do("show"));
 
         play.Do(Tap("X"));
         play.Do("wait 1.2");

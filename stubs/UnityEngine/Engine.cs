@@ -138,6 +138,12 @@ namespace UnityEngine
                     Send(a.gameObject, "OnTriggerEnter2D", b);
                     Send(b.gameObject, "OnTriggerEnter2D", a);
                 }
+            foreach (var (a, b) in touching)
+                if (!now.Contains((a, b)) && a && b)
+                {
+                    Send(a.gameObject, "OnTriggerExit2D", b);
+                    Send(b.gameObject, "OnTriggerExit2D", a);
+                }
             touching = now;
         }
 

@@ -2,7 +2,7 @@ using UnityEngine;
  
 /// <summary>
 /// Shakes the camera around its position from when the component was enabled, but only while A, E,
-/// Q, D or the mouse is held.
+/// Q, D or the mouse is held, and puts it back when they are let go.
 /// </summary>
 public class camerashake : MonoBehaviour
 {
@@ -50,6 +50,8 @@ public class camerashake : MonoBehaviour
             camTransform.localPosition = originalPos;
 		}
      }
+        else
+            camTransform.localPosition = originalPos;
 	}
      void Update()
     {

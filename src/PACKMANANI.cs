@@ -7,19 +7,19 @@ using UnityEngine.SceneManagement;
 public class PACKMANANI : MonoBehaviour
 {
     public float MoveSpeed = 5f;
-    int x;
+    int side;
 
     void Start()
     {
-        // The character stays still for 5 seconds, until test sets x to 1.
-        StartCoroutine("test");
+        // The character stays still for 5 seconds, until WaitToStart sets side to 1.
+        StartCoroutine("WaitToStart");
     }
 
     void Update()
     {
-        // x is the current side of a rectangular path: 1 goes right, 2 goes down, 3 goes left and
-        // 4 goes up.
-        if (x == 1)
+        // side is the side of a rectangular path being run: 1 goes right, 2 goes down, 3 goes
+        // left and 4 goes up.
+        if (side == 1)
         {
             transform.rotation = Quaternion.Euler(0, 0, 0);
             transform.Translate(Vector3.right * Time.deltaTime * MoveSpeed);
@@ -34,14 +34,14 @@ public class PACKMANANI : MonoBehaviour
                     {
                         if (transform.position.y > -1.2)
                         {
-                            x = 2;
+                            side = 2;
                         }
                     }
                 }
             }
         }
 
-        else if (x == 2)
+        else if (side == 2)
         {
             // At an angle of 270, local right points down in world space, so the same Translate
             // call works for every side.
@@ -55,14 +55,14 @@ public class PACKMANANI : MonoBehaviour
                     {
                         if (transform.position.y > -5)
                         {
-                            x = 3;
+                            side = 3;
                         }
                     }
                 }
             }
         }
 
-        else if (x == 3)
+        else if (side == 3)
         {
             transform.rotation = Quaternion.Euler(0, 0, 180);
             transform.Translate(Vector3.right * Time.deltaTime * MoveSpeed);
@@ -74,13 +74,13 @@ public class PACKMANANI : MonoBehaviour
                     {
                         if (transform.position.y > -5)
                         {
-                            x = 4;
+                            side = 4;
                         }
                     }
                 }
             }
         }
-     else if (x == 4)
+     else if (side == 4)
         {
             transform.rotation = Quaternion.Euler(0, 0, 90);
             transform.Translate(Vector3.right * Time.deltaTime * MoveSpeed);
@@ -93,7 +93,7 @@ public class PACKMANANI : MonoBehaviour
                         // This upper limit of -1.22 is tighter than the -1.2 on side 1.
                         if (transform.position.y > -1.22)
                         {
-                            x = 1;
+                            side = 1;
                         }
                     }
                 }
@@ -118,10 +118,10 @@ public class PACKMANANI : MonoBehaviour
         }
     }
 
-    IEnumerator test()
+    IEnumerator WaitToStart()
     {
                yield return new WaitForSeconds(5.0f);
-                x = 1;
+                side = 1;
     }
 
     private void OnTriggerEnter2D(Collider2D coll)

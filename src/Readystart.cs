@@ -10,13 +10,13 @@ public class Readystart : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        StartCoroutine("Function");
+        StartCoroutine("Blink");
     }
 
     /// <summary>
     /// Blinks UIText three times, half a second off and half a second on, about 3 seconds in all.
     /// </summary>
-    IEnumerator Function()
+    IEnumerator Blink()
     {
         int i = 0;
         while (i < 3)

@@ -18,9 +18,8 @@ public class PlayerUI : MonoBehaviour
     void Update()
     {
 		// The value lies between 0 and 1 while life is between 0 and maxlife.
-		HPBar.value = (float)attribute.life / (float)attribute.maxlife;
-		Vector3 barPos = new Vector3(650f, 0f, 0f);
+		HPBar.value = (float)attribute.life / attribute.maxlife;
 		// This pins the bar at a fixed x of 650 on every frame, so no other code can move it.
-		HPBar.transform.position = barPos;
+		HPBar.transform.position = new Vector3(650f, 0f, 0f);
     }
 }

@@ -22,7 +22,7 @@ public class camerashake : MonoBehaviour
         if (camTransform == null)
         {
             // With no transform assigned, the shake moves this object itself.
-            camTransform = GetComponent(typeof(Transform)) as Transform;
+            camTransform = transform;
         }
     }
  

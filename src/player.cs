@@ -18,25 +18,21 @@ public class player : MonoBehaviour
            RaycastHit2D hit = Physics2D.GetRayIntersection(ray, Mathf.Infinity);
             if (hit.collider && hit.collider.tag == "tri_yellow") {
                 transform.rotation = Quaternion.Euler(0, 0, 155);
-                GameObject hitObject = hit.collider.gameObject;
                 // Every triangle tag needs a camerashake component, or this throws when the
                 // triangle is tapped.
-                hitObject.GetComponent<camerashake>().Young_shake();
+                hit.collider.GetComponent<camerashake>().Young_shake();
             }
             else if (hit.collider && hit.collider.tag == "tri_red") {
                 transform.rotation = Quaternion.Euler(0, 0, 205);
-                GameObject hitObject = hit.collider.gameObject;
-                hitObject.GetComponent<camerashake>().Young_shake();
+                hit.collider.GetComponent<camerashake>().Young_shake();
             }
             else if (hit.collider && hit.collider.tag == "tri_blue") {
                 transform.rotation = Quaternion.Euler(0, 0, 25);
-                GameObject hitObject = hit.collider.gameObject;
-                hitObject.GetComponent<camerashake>().Young_shake();
+                hit.collider.GetComponent<camerashake>().Young_shake();
             }
             else if (hit.collider && hit.collider.tag == "tri_green") {
                 transform.rotation = Quaternion.Euler(0, 0, 335);
-                GameObject hitObject = hit.collider.gameObject;
-                hitObject.GetComponent<camerashake>().Young_shake();
+                hit.collider.GetComponent<camerashake>().Young_shake();
             }
         }
         // Q, A, E and D give the same angles as the yellow, red, blue and green triangles.

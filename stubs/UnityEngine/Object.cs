@@ -101,8 +101,6 @@ namespace UnityEngine
 
         public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
 
-        public Component GetComponent(Type type) => gameObject.GetComponent(type);
-
         internal virtual Component Clone() => (Component)MemberwiseClone();
     }
 

@@ -25,8 +25,8 @@ public class PlayerMove : MonoBehaviour
     void Update()
     {
         // Movement is scaled by deltaTime, so moveSpead is in world units per second along x.
-        Vector3 moveZ = new Vector3( Input.GetAxis("Horizontal")* moveSpead * Time.deltaTime, 0f, 0f);
-        transform.Translate(moveZ);
+        Vector3 moveX = new Vector3( Input.GetAxis("Horizontal")* moveSpead * Time.deltaTime, 0f, 0f);
+        transform.Translate(moveX);
         //ViewportPoint : 유니티에서 디스플레이의 좌 하단에서 (0,0), 우 상단 (1,1)
         Vector3 viewpos = Camera.main.WorldToViewportPoint(transform.position);
         // Clamping in viewport space keeps the character on screen at any resolution or camera

@@ -14,7 +14,7 @@ public class touch_A : MonoBehaviour
         // Only the first touch is read.
         if(Input.touchCount > 0)
         {
-            float touchX = Input.GetTouch(0).position.y;
+            float touchY = Input.GetTouch(0).position.y;
         }
     }
 }

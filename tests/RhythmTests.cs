@@ -1,7 +1,7 @@
 using System.Linq;
 using Xunit;
 
-// Scene 2: jobs J13 to J20, then the rules of the hit zone.
+// Scene 2: the rhythm game, then the rules of the hit zone.
 public class RhythmTests
 {
     static Play Rhythm(params string[] commands)

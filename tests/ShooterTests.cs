@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Scene 1: jobs J7 to J12, then the rules of the items.
+// Scene 1: the shooter, then the rules of the items.
 public class ShooterTests
 {
     static Play Shooter(params string[] commands)

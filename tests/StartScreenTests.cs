@@ -1,6 +1,6 @@
 using Xunit;
 
-// Scene 0: jobs J1 to J6.
+// Scene 0: the start screen.
 public class StartScreenTests
 {
     [Fact]
